@@ -15,7 +15,7 @@ namespace Tests
         [Fact]
         public void ConnectionStringTakesTheDefaultsAndLogins()
         {
-            Assert.Equal("Data Source=DBHOST\\ScheduFlow12;Initial Catalog=ScheduFlow;User ID=testuser;Password=\"pa;ss\";Connect Timeout=20;Network Library=DBMSSOCN;Encrypt=True;TrustServerCertificate=True",
+            Assert.Equal("Data Source=DBHOST\\ScheduFlow12;Initial Catalog=ScheduFlow;User ID=testuser;Password=\"pa;ss\";Connect Timeout=20;Network Library=DBMSSOCN;Encrypt=True;TrustServerCertificate=False",
                 AppConfiguration.SqlConnectionString("DBHOST"));
         }
 

@@ -75,7 +75,7 @@ namespace Globals
             me.Value["DB.TIMEOUT"] = 20;
             me.Value["DB.NETWORKLIBRARY"] = "DBMSSOCN";
             me.Value["DB.ENCRYPT"] = true;
-            me.Value["DB.TRUSTSERVERCERTIFICATE"] = true;
+            me.Value["DB.TRUSTSERVERCERTIFICATE"] = false;
 
             me.Value["ERRORLOGGER.SMTPSERVER"] = "smtp.vendor.example"; 
             me.Value["ERRORLOGGER.REPORTTOEMAIL"] = "contact@vendor.example";
